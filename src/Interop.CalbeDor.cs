@@ -107,6 +107,27 @@ namespace CalbeDor
             Finalize();
             GC.SuppressFinalize(this);
         }
+
+        /// <summary>
+        /// Unadvises every helper still in the list, then releases the connection point and clears
+        /// the fields as the remove accessors do, so that the next add runs Init again.
+        /// </summary>
+        private void Finalize()
+        {
+            lock (this)
+            {
+                if (m_ConnectionPoint != null)
+                {
+                    foreach (_ISMSHandlerEvents_SinkHelper helper in m_aEventSinkHelpers)
+                    {
+                        m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                    }
+                    Marshal.ReleaseComObject(m_ConnectionPoint);
+                    m_ConnectionPoint = null;
+                    m_aEventSinkHelpers = null;
+                }
+            }
+        }
     }
 
     internal sealed partial class _ISMSDriverEvents_EventProvider : CalbeDor._ISMSDriverEvents_Event, System.IDisposable
@@ -238,6 +259,27 @@ namespace CalbeDor
             Finalize();
             GC.SuppressFinalize(this);
         }
+
+        /// <summary>
+        /// Unadvises every helper still in the list, then releases the connection point and clears
+        /// the fields as the remove accessors do, so that the next add runs Init again.
+        /// </summary>
+        private void Finalize()
+        {
+            lock (this)
+            {
+                if (m_ConnectionPoint != null)
+                {
+                    foreach (_ISMSDriverEvents_SinkHelper helper in m_aEventSinkHelpers)
+                    {
+                        m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                    }
+                    Marshal.ReleaseComObject(m_ConnectionPoint);
+                    m_ConnectionPoint = null;
+                    m_aEventSinkHelpers = null;
+                }
+            }
+        }
     }
 
     internal sealed partial class _ISMSMemoryEvents_EventProvider : CalbeDor._ISMSMemoryEvents_Event, System.IDisposable
@@ -364,6 +406,27 @@ namespace CalbeDor
         {
             Finalize();
             GC.SuppressFinalize(this);
+        }
+
+        /// <summary>
+        /// Unadvises every helper still in the list, then releases the connection point and clears
+        /// the fields as the remove accessors do, so that the next add runs Init again.
+        /// </summary>
+        private void Finalize()
+        {
+            lock (this)
+            {
+                if (m_ConnectionPoint != null)
+                {
+                    foreach (_ISMSMemoryEvents_SinkHelper helper in m_aEventSinkHelpers)
+                    {
+                        m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                    }
+                    Marshal.ReleaseComObject(m_ConnectionPoint);
+                    m_ConnectionPoint = null;
+                    m_aEventSinkHelpers = null;
+                }
+            }
         }
     }
 }

@@ -45,5 +45,9 @@ namespace CalbeDor
         [System.Runtime.InteropServices.DispId(27)]
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void _ChangeSMSStatus([System.Runtime.InteropServices.In()] uint nID, [System.Runtime.InteropServices.In()] uint nStatusCode);
+
+        public virtual extern event _ISMSDriverEvents_SMSStatusChangedEventHandler SMSStatusChanged;
+
+        public virtual extern event _ISMSDriverEvents_USSDReplyEventHandler USSDReply;
     }
 }

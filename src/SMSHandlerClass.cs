@@ -32,5 +32,7 @@ namespace CalbeDor
         [System.Runtime.InteropServices.DispId(3)]
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void _DeliverSMS([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.IDispatch)][System.Runtime.InteropServices.In()] object pSMS);
+
+        public virtual extern event _ISMSHandlerEvents_IncomingSMSEventHandler IncomingSMS;
     }
 }

@@ -58,5 +58,9 @@ namespace CalbeDor
         [System.Runtime.InteropServices.DispId(6)]
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void _TriggerEvent([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)][System.Runtime.InteropServices.In()] string sError);
+
+        public virtual extern event _ISMSMemoryEvents_CompletedEventHandler Completed;
+
+        public virtual extern event _ISMSMemoryEvents_FailedEventHandler Failed;
     }
 }

@@ -1,0 +1,6 @@
+using System;
+
+namespace CalbeDor
+{
+    public delegate void _ISMSMemoryEvents_CompletedEventHandler();
+}
