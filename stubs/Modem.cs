@@ -16,6 +16,11 @@ namespace CalbeDor.Stubs
         /// </summary>
         public const int E_FAIL = unchecked((int)0x80004005);
 
+        /// <summary>
+        /// The error text of a Send or Read when the modem is not connected.
+        /// </summary>
+        public const string NotConnectedText = "The modem is not connected.";
+
         private uint m_nLastID;
 
         public Modem(string number)
@@ -65,7 +70,7 @@ namespace CalbeDor.Stubs
         {
             if (!Connected)
             {
-                throw new COMException("The modem is not connected.", E_FAIL);
+                throw new COMException(NotConnectedText, E_FAIL);
             }
         }
     }

@@ -38,7 +38,7 @@ namespace CalbeDor.Stubs
         {
             if (!m_Modem.Connected)
             {
-                _TriggerEvent("The modem is not connected.");
+                _TriggerEvent(Modem.NotConnectedText);
                 return;
             }
             m_aRead.Clear();
