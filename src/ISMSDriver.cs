@@ -27,11 +27,11 @@ namespace CalbeDor
         void OpenConfigWizard();
 
         /// <summary>
-        /// TypeLibFunc(64) hides this member. The component raises the USSDReply event through it,
-        /// so it is not meant to be called from managed code.
+        /// TypeLibFuncFlags.FHidden hides this member. The component raises the USSDReply event
+        /// through it, so it is not meant to be called from managed code.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        [System.Runtime.InteropServices.TypeLibFunc(64)]
+        [System.Runtime.InteropServices.TypeLibFunc(System.Runtime.InteropServices.TypeLibFuncFlags.FHidden)]
         [System.Runtime.InteropServices.DispId(26)]
         void _DeliverUSSDReply([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)][System.Runtime.InteropServices.In()] string sContent, [System.Runtime.InteropServices.In()] uint nCode, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)][System.Runtime.InteropServices.In()] string sRcpt);
 
@@ -41,7 +41,7 @@ namespace CalbeDor
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [System.Runtime.InteropServices.DispId(27)]
-        [System.Runtime.InteropServices.TypeLibFunc(64)]
+        [System.Runtime.InteropServices.TypeLibFunc(System.Runtime.InteropServices.TypeLibFuncFlags.FHidden)]
         void _ChangeSMSStatus([System.Runtime.InteropServices.In()] uint nID, [System.Runtime.InteropServices.In()] uint nStatusCode);
     }
 }

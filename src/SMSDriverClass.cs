@@ -33,7 +33,7 @@ namespace CalbeDor
         /// The TypeLibFunc flag and DispId 26 must match the interface declaration, or the event
         /// relay stops working.
         /// </summary>
-        [System.Runtime.InteropServices.TypeLibFunc(64)]
+        [System.Runtime.InteropServices.TypeLibFunc(System.Runtime.InteropServices.TypeLibFuncFlags.FHidden)]
         [System.Runtime.InteropServices.DispId(26)]
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void _DeliverUSSDReply([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)][System.Runtime.InteropServices.In()] string sContent, [System.Runtime.InteropServices.In()] uint nCode, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)][System.Runtime.InteropServices.In()] string sRcpt);
@@ -41,7 +41,7 @@ namespace CalbeDor
         /// <summary>
         /// Matches DispId 27 on ISMSDriver, and any change has to be made in both places.
         /// </summary>
-        [System.Runtime.InteropServices.TypeLibFunc(64)]
+        [System.Runtime.InteropServices.TypeLibFunc(System.Runtime.InteropServices.TypeLibFuncFlags.FHidden)]
         [System.Runtime.InteropServices.DispId(27)]
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void _ChangeSMSStatus([System.Runtime.InteropServices.In()] uint nID, [System.Runtime.InteropServices.In()] uint nStatusCode);

@@ -28,7 +28,7 @@ namespace CalbeDor
         /// A hidden relay that fires IncomingSMS. The IDispatch marshalling must match the
         /// interface.
         /// </summary>
-        [System.Runtime.InteropServices.TypeLibFunc(64)]
+        [System.Runtime.InteropServices.TypeLibFunc(System.Runtime.InteropServices.TypeLibFuncFlags.FHidden)]
         [System.Runtime.InteropServices.DispId(3)]
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void _DeliverSMS([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.IDispatch)][System.Runtime.InteropServices.In()] object pSMS);
