@@ -5,7 +5,7 @@ using System.Runtime.InteropServices.ComTypes;
 
 namespace CalbeDor
 {
-    internal sealed partial class _ISMSHandlerEvents_EventProvider : CalbeDor._ISMSHandlerEvents_Event, System.IDisposable
+    internal sealed class _ISMSHandlerEvents_EventProvider : _ISMSHandlerEvents_Event, IDisposable
     {
         private IConnectionPointContainer m_ConnectionPointContainer;
         private ArrayList m_aEventSinkHelpers;
@@ -130,7 +130,7 @@ namespace CalbeDor
         }
     }
 
-    internal sealed partial class _ISMSDriverEvents_EventProvider : CalbeDor._ISMSDriverEvents_Event, System.IDisposable
+    internal sealed class _ISMSDriverEvents_EventProvider : _ISMSDriverEvents_Event, IDisposable
     {
         private IConnectionPointContainer m_ConnectionPointContainer;
         private ArrayList m_aEventSinkHelpers;
@@ -282,7 +282,7 @@ namespace CalbeDor
         }
     }
 
-    internal sealed partial class _ISMSMemoryEvents_EventProvider : CalbeDor._ISMSMemoryEvents_Event, System.IDisposable
+    internal sealed class _ISMSMemoryEvents_EventProvider : _ISMSMemoryEvents_Event, IDisposable
     {
         private IConnectionPointContainer m_ConnectionPointContainer;
         private ArrayList m_aEventSinkHelpers;
